@@ -1,0 +1,19 @@
+// A plain stand-in for the ad service: it shows nothing and keeps what the game asked of it.
+namespace UnityEngine.Advertisements {
+	public class ShowOptions {
+		public bool pause;
+	}
+
+	public static class Advertisement {
+		public static bool isInitialized;
+		public static string shownZone;
+		public static ShowOptions shownOptions;
+
+		public static void Initialize (string gameId, bool testMode) { isInitialized = true; }
+
+		public static void Show (string zoneId, ShowOptions options) {
+			shownZone = zoneId;
+			shownOptions = options;
+		}
+	}
+}
