@@ -8,7 +8,7 @@ public static class Jugador {
 	public static GameObject camara, boton, pausa, gameOver, botonPausa, continuar, reintentar, menu;
 	public static TextMesh total, record;
 	public static Puntuacion puntuacion;
-	static string[] antes = new string[0];
+	static string[] antes = new string[8];
 
 	public static void Main (string[] args)
 	{
@@ -16,6 +16,7 @@ public static class Jugador {
 		Clic (boton, "click English");
 		Pasar ("English sound", 1f);
 		Cargar ("Main"); // the loading screen's own script is not among these files
+		Advertisement.ready = true;
 		Pasar ("menu", 0.5f);
 		Clic (boton, "click start");
 		Pasar ("start sound", 1f);
@@ -87,7 +88,6 @@ public static class Jugador {
 		return b;
 	}
 
-	// The character reaches the score and dies.
 	public static void Morir (int puntos)
 	{
 		puntuacion.puntuacion = puntos;
@@ -118,7 +118,7 @@ public static class Jugador {
 			"record " + (record ? record.text : ""),
 			"ad " + Advertisement.shownZone + " pause " + Advertisement.shownOptions?.pause
 		};
-		Console.WriteLine (paso + ": " + string.Join ("; ", ahora.Where ((s, i) => i >= antes.Length || s != antes [i])));
+		Console.WriteLine (paso + ": " + string.Join ("; ", ahora.Where ((s, i) => s != antes [i])));
 		antes = ahora;
 	}
 }

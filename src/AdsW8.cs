@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 
 
 
@@ -10,10 +11,11 @@ public class AdsW8 : MonoBehaviour {
 	private string gameId = "YOUR_UNITY_ADS_GAME_ID"; //productId
 
 	// Use this for initialization
-	void Start () {
+	IEnumerator Start () {
 		Advertisement.Initialize(gameId, false);
 		//asi se inicia y la publicidad que queremos que salga DEBE DE DECIR EL SHOW OPTIONS, es el pause
 		
+		while (!Advertisement.isReady ("defaultVideoAndPictureZone")) yield return null;
 		Advertisement.Show("defaultVideoAndPictureZone",new ShowOptions {
 						pause = true});
 	}

@@ -20,19 +20,14 @@ public class NotificationCenter : MonoBehaviour {
 		observadores.Add ((observador, nombre));
 	}
 
-	// Calls the method of that name on each observer's object.
 	public void PostNotification (Component sender, string nombre)
 	{
 		foreach (var o in observadores.ToArray ()) {
 			if (o.nombre == nombre) {
-				o.observador.gameObject.SendMessage (nombre, new Notification { sender = sender, name = nombre });
+				o.observador.gameObject.SendMessage (nombre, new Notification ());
 			}
 		}
 	}
 }
 
-// What was posted: who posted it and under which name.
-public class Notification {
-	public Component sender;
-	public string name;
-}
+public class Notification { }

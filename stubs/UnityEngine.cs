@@ -1,5 +1,6 @@
 // A plain stand-in for the Unity engine: the members that the scripts, tests and example call,
 // and PlayerLoop.Frame for the player's part.
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -36,14 +37,13 @@ namespace UnityEngine {
 
 		public T GetComponent<T> () where T : Component { return components.OfType<T> ().FirstOrDefault (); }
 
-		// Private methods too.
 		public void SendMessage (string method, object value = null) {
 			foreach (Component c in components.ToArray ()) Call (c, method, value);
 		}
 
-		internal static void Call (object target, string method, object value) {
+		internal static object Call (object target, string method, object value) {
 			MethodInfo m = target.GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m != null) m.Invoke (target, m.GetParameters ().Length == 0 ? null : new [] { value });
+			return m?.Invoke (target, m.GetParameters ().Length == 0 ? null : new [] { value });
 		}
 	}
 
@@ -56,7 +56,6 @@ namespace UnityEngine {
 		internal static List<(MonoBehaviour target, string method, float due)> invokes = new List<(MonoBehaviour, string, float)> ();
 		internal bool started;
 
-		// Counted in scaled time: nothing invoked fires while Time.timeScale is 0.
 		public void Invoke (string method, float delay) { invokes.Add ((this, method, Time.time + delay)); }
 	}
 
@@ -91,14 +90,13 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		// The build order.
 		static string[] levels = { "Intro", "Idioma", "Cargando", "Main", "Run", "RunEnglish" };
 		public static int loadedLevel;
 		public static string loadedLevelName { get { return levels [loadedLevel]; } }
 
 		public static void LoadLevel (string name) { LoadLevel (System.Array.IndexOf (levels, name)); }
 
-		// Drops the scene's objects and invokes; Time.timeScale survives. Who plays builds the next.
+		// Drops the scene's objects, invokes and coroutines; Time.timeScale survives.
 		public static void LoadLevel (int index) {
 			foreach (GameObject g in GameObject.scene) {
 				g.destroyed = true;
@@ -106,14 +104,18 @@ namespace UnityEngine {
 			}
 			GameObject.scene.Clear ();
 			MonoBehaviour.invokes.Clear ();
+			PlayerLoop.coroutines.Clear ();
 			loadedLevel = index;
 		}
 	}
 
 	public static class PlayerLoop {
-		// Scaled time passes, due invokes run, then Start once and Update, at time scale 0 too.
+		internal static List<IEnumerator> coroutines = new List<IEnumerator> ();
+
+		// Scaled time passes, coroutines and due invokes run, then Start once and Update, at time scale 0 too.
 		public static void Frame (float seconds) {
 			Time.time += seconds * Time.timeScale;
+			coroutines.RemoveAll (c => !c.MoveNext ());
 			foreach (var i in MonoBehaviour.invokes.ToArray ())
 				if (i.due <= Time.time && MonoBehaviour.invokes.Remove (i)) GameObject.Call (i.target, i.method, null);
 			Send ("Start", false);
@@ -125,7 +127,7 @@ namespace UnityEngine {
 				foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour> ().ToArray ())
 					if (g && g.active && b.started == started) {
 						b.started = true;
-						GameObject.Call (b, method, null);
+						if (GameObject.Call (b, method, null) is IEnumerator c && c.MoveNext ()) coroutines.Add (c);
 					}
 		}
 	}

@@ -82,7 +82,7 @@ public class JobsTests {
 		Frames (0.25f);
 		Clic (continuar);
 		Assert.Equal (1f, Time.timeScale);
-		Clic (botonPausa); // the flag clears only at BotonPausa's next Update
+		Clic (botonPausa);
 		Assert.Equal (1f, Time.timeScale);
 		PlayerLoop.Frame (0.01f);
 		Assert.True (pausa.active);
@@ -106,7 +106,6 @@ public class JobsTests {
 		Assert.Equal (0.3f, Camera.main.audio.volume);
 	}
 
-	// A first score beats the 0 read when nothing is saved; a tie keeps the stored record.
 	[Theory, InlineData (120, 0, 120), InlineData (80, 80, 80)]
 	public void GameOverShowsScoreAndRecord (int puntos, int guardado, int maxima)
 	{
@@ -123,6 +122,9 @@ public class JobsTests {
 	{
 		Cargar ("Main");
 		Assert.True (Advertisement.isInitialized);
+		Assert.Null (Advertisement.shownZone);
+		Advertisement.ready = true;
+		Frames (0.25f);
 		Assert.Equal ("defaultVideoAndPictureZone", Advertisement.shownZone);
 		Assert.True (Advertisement.shownOptions.pause);
 		Advertisement.isInitialized = false;
