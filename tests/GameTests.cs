@@ -4,8 +4,8 @@ using Xunit;
 using static Jugador;
 
 // Engine state is static, so the tests stay in one class.
-public class JobsTests {
-	public JobsTests ()
+public class GameTests {
+	public GameTests ()
 	{
 		PlayerPrefs.DeleteAll ();
 		Time.timeScale = 1f;
